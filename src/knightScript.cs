@@ -17,7 +17,7 @@ public class knightScript : MonoBehaviour {
 	public TextMesh knightHp;
 	
 	// Use this for initialization
-	void start () {
+	void Start () {
 		enemy = GameObject.Find ("EnemyTeam").GetComponent<enemyController>();
 	}
 	
