@@ -255,7 +255,8 @@ public class monsterMid : MonoBehaviour
 				}
 			}
 			// When neither bound is capped, one bound is picked at random. An increase happens
-			// only while that bound is below its cap check value: 3 for low and 7 for high.
+			// only while that bound is below its cap: batAtkLowCapNum for low and batAtkHighCapNum
+			// for high.
 			if(!batLowAtkCap && !batHighAtkCap) //Neither caps 
 			{
 				// Note that the capped branches above can set a cap flag during this same call,
@@ -263,7 +264,7 @@ public class monsterMid : MonoBehaviour
 				int randomizeAtk = Random.Range(0, 2); 
 				if(randomizeAtk == 0) //Low Atk 
 				{
-					if(batLowAtk < 3) //The value is less than the max 
+					if(batLowAtk < batAtkLowCapNum) //The value is less than the max 
 					{
 						batLowAtk++; 
 						batLowAtkCapCheck(); 
@@ -271,7 +272,7 @@ public class monsterMid : MonoBehaviour
 				}
 				else //High Atk 
 				{
-					if(batHighAtk < 7) //The value is less than the max 
+					if(batHighAtk < batAtkHighCapNum) //The value is less than the max 
 					{
 						batHighAtk++; 
 						batHighAtkCapCheck();
@@ -287,9 +288,9 @@ public class monsterMid : MonoBehaviour
 	
 	public void batLowAtkCapCheck()
 	{
-		// The cap is reached only by an exact match. A bound that starts above 3 never sets the
-		// flag, because the increase branch needs it to be below 3.
-		if(batLowAtk == 3) //Cap reached 
+		// The cap is reached only by an exact match. A bound that starts above its cap never sets
+		// the flag, because the increase branch needs it to be below the cap.
+		if(batLowAtk == batAtkLowCapNum) //Cap reached 
 		{
 			batLowAtkCap = true; 
 		}
@@ -297,7 +298,7 @@ public class monsterMid : MonoBehaviour
 	
 	public void batHighAtkCapCheck()
 	{
-		if(batHighAtk == 7) //Cap reached 
+		if(batHighAtk == batAtkHighCapNum) //Cap reached 
 		{
 			batHighAtkCap = true; 
 		}
@@ -319,8 +320,7 @@ public class monsterMid : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Same cap logic as the bat, with the same 3 and 7 limits. Goblin low attack starts at 3, so
-	/// its low bound never goes up through the random branch.
+	/// Same cap logic as the bat, with the goblin's own caps.
 	/// </summary>
 	public void setGoblinAtk()
 	{
@@ -355,7 +355,7 @@ public class monsterMid : MonoBehaviour
 				int randomizeAtk = Random.Range(0, 2); 
 				if(randomizeAtk == 0) //Low Atk 
 				{
-					if(goblinLowAtk < 3) //The value is less than the max 
+					if(goblinLowAtk < goblinAtkLowCapNum) //The value is less than the max 
 					{
 						goblinLowAtk++; 
 						goblinLowAtkCapCheck(); 
@@ -363,7 +363,7 @@ public class monsterMid : MonoBehaviour
 				}
 				else //High Atk 
 				{
-					if(goblinHighAtk < 7) //The value is less than the max 
+					if(goblinHighAtk < goblinAtkHighCapNum) //The value is less than the max 
 					{
 						goblinHighAtk++; 
 						goblinHighAtkCapCheck();
@@ -379,7 +379,7 @@ public class monsterMid : MonoBehaviour
 	
 	public void goblinLowAtkCapCheck()
 	{
-		if(goblinLowAtk == 3) //Cap reached 
+		if(goblinLowAtk == goblinAtkLowCapNum) //Cap reached 
 		{
 			goblinLowAtkCap = true; 
 		}
@@ -387,7 +387,7 @@ public class monsterMid : MonoBehaviour
 	
 	public void goblinHighAtkCapCheck()
 	{
-		if(goblinHighAtk == 7) //Cap reached 
+		if(goblinHighAtk == goblinAtkHighCapNum) //Cap reached 
 		{
 			goblinHighAtkCap = true; 
 		}
@@ -410,7 +410,7 @@ public class monsterMid : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Same cap logic as the bat, with the same 3 and 7 limits.
+	/// Same cap logic as the bat, with the golem's own caps.
 	/// </summary>
 	public void setGolemAtk()
 	{
@@ -445,7 +445,7 @@ public class monsterMid : MonoBehaviour
 				int randomizeAtk = Random.Range(0, 2); 
 				if(randomizeAtk == 0) //Low Atk 
 				{
-					if(golemLowAtk < 3) //The value is less than the max 
+					if(golemLowAtk < golemAtkLowCapNum) //The value is less than the max 
 					{
 						golemLowAtk++; 
 						golemLowAtkCapCheck(); 
@@ -453,7 +453,7 @@ public class monsterMid : MonoBehaviour
 				}
 				else //High Atk 
 				{
-					if(golemHighAtk < 7) //The value is less than the max 
+					if(golemHighAtk < golemAtkHighCapNum) //The value is less than the max 
 					{
 						golemHighAtk++; 
 						golemHighAtkCapCheck();
@@ -469,7 +469,7 @@ public class monsterMid : MonoBehaviour
 	
 	public void golemLowAtkCapCheck()
 	{
-		if(golemLowAtk == 3) //Cap reached 
+		if(golemLowAtk == golemAtkLowCapNum) //Cap reached 
 		{
 			golemLowAtkCap = true; 
 		}
@@ -477,7 +477,7 @@ public class monsterMid : MonoBehaviour
 	
 	public void golemHighAtkCapCheck()
 	{
-		if(golemHighAtk == 7) //Cap reached 
+		if(golemHighAtk == golemAtkHighCapNum) //Cap reached 
 		{
 			golemHighAtkCap = true; 
 		}
@@ -501,8 +501,7 @@ public class monsterMid : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Same cap logic as the bat, with the same 3 and 7 limits. Gru low attack starts at 4, so the
-	/// check for exactly 3 never matches.
+	/// Same cap logic as the bat, with the gru's own caps.
 	/// </summary>
 	public void setGruAtk()
 	{
@@ -537,7 +536,7 @@ public class monsterMid : MonoBehaviour
 				int randomizeAtk = Random.Range(0, 2); 
 				if(randomizeAtk == 0) //Low Atk 
 				{
-					if(gruLowAtk < 3) //The value is less than the max 
+					if(gruLowAtk < gruAtkLowCapNum) //The value is less than the max 
 					{
 						gruLowAtk++; 
 						gruLowAtkCapCheck(); 
@@ -545,7 +544,7 @@ public class monsterMid : MonoBehaviour
 				}
 				else //High Atk 
 				{
-					if(gruHighAtk < 7) //The value is less than the max 
+					if(gruHighAtk < gruAtkHighCapNum) //The value is less than the max 
 					{
 						gruHighAtk++; 
 						gruHighAtkCapCheck();
@@ -561,7 +560,7 @@ public class monsterMid : MonoBehaviour
 	
 	public void gruLowAtkCapCheck()
 	{
-		if(gruLowAtk == 3) //Cap reached 
+		if(gruLowAtk == gruAtkLowCapNum) //Cap reached 
 		{
 			gruLowAtkCap = true; 
 		}
@@ -569,7 +568,7 @@ public class monsterMid : MonoBehaviour
 	
 	public void gruHighAtkCapCheck()
 	{
-		if(gruHighAtk == 7) //Cap reached 
+		if(gruHighAtk == gruAtkHighCapNum) //Cap reached 
 		{
 			gruHighAtkCap = true; 
 		}
