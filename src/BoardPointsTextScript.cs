@@ -26,7 +26,7 @@ public class BoardPointsTextScript : MonoBehaviour
 	/// Builds a six-entry board from the five saved slots plus the current run, so one entry can
 	/// drop off after sorting.
 	/// </summary>
-	private void RankScore()
+	public void RankScore()
 	{
 		// The defaults fill empty slots on a first run; they give 100000, 90000, 80000, 70000 and
 		// 60000 for first to fifth.

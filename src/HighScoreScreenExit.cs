@@ -25,9 +25,10 @@ public class HighScoreScreenExit : MonoBehaviour
 		}
 		if(Input.GetKey(reset))
 		{
-			// Clears every PlayerPrefs key, not only the high scores. The board on screen keeps
-			// its current values until it is rebuilt.
+			// Clears every PlayerPrefs key, not only the high scores, and rebuilds the board from
+			// the defaults, so storing it later does not bring the deleted scores back.
 			PlayerPrefs.DeleteAll();
+			points.RankScore();
 			print ("delete"); 
 		}
 	}

@@ -31,6 +31,8 @@ public class HighScoreTests
 		Run("end", 0);
 		Game.Play("press Delete");
 		Assert.Equal(-1, PlayerPrefs.GetInt("firstScore", -1));
+		Game.Play("wait 5");
+		Assert.Equal("JOE", PlayerPrefs.GetString("secondName", null));
 	}
 
 	[Fact]
