@@ -9,8 +9,7 @@ public class PointsData : MonoBehaviour
 
 	void Awake()
 	{
-		// This static field is never assigned in the code shown, so only the first branch runs
-		// here.
+		// This static field is never assigned, so only the first branch runs here.
 		if(pointsController == null)
 		{
 			DontDestroyOnLoad(gameObject); 
