@@ -177,8 +177,8 @@ public class enemyController : MonoBehaviour
 			if(!monsterMid.dead)
 			{
 				// The label is drawn twice, outline style first and then the main style on top.
-				GUI.Label(mMidDamRect, string.Empty + damage, outline);
-				GUI.Label(mMidDamRect, string.Empty + damage, style);
+				GUI.Label(mMidDamRect, damage.ToString(), outline);
+				GUI.Label(mMidDamRect, damage.ToString(), style);
 			}
 			// The label stays up for more than 120 OnGUI calls. OnGUI can run several times per
 			// frame, so this is not a fixed frame count.
